@@ -51,6 +51,15 @@ namespace ZenviNo
         internal string temp = "";
     }
 
+    /// <summary>
+    /// Shape of a morphology step's structuring element.
+    /// </summary>
+    enum erosiontype
+    {
+        cicle,
+        rectangle
+    }
+
     [System.Serializable]
     class Erosion : itemBase
     {
